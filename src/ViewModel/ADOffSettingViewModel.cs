@@ -23,13 +23,17 @@ namespace ActiveDisplayOff_GARLAVIO.ViewModel
         }
 
         /// <summary>
-        /// 0: feature off, 1: feature on.
+        /// 0: feature off, 1: feature on. A change waits to be saved with Update.
         /// </summary>
         public int EnableFeature
         {
             get { return this.enableFeature; }
             set
             {
+                if (this.enableFeature != value)
+                {
+                    MainWindowViewModel.Instance.IsUpdate = true;
+                }
                 this.enableFeature = value;
                 this.OnPropertyChanged();
             }

@@ -11,7 +11,6 @@ namespace ActiveDisplayOff_GARLAVIO.ViewModel
     {
         private bool isEULA;
         private bool isUpdate;
-        private int enableFeature;
         private bool autoRun;
         private bool battery;
         private bool workStationLock;
@@ -44,14 +43,13 @@ namespace ActiveDisplayOff_GARLAVIO.ViewModel
             }
         }
 
+        /// <summary>
+        /// The feature switch that the settings screen edits, kept in ADOffSettingViewModel.
+        /// </summary>
         public int EnableFeature
         {
-            get { return this.enableFeature; }
-            set
-            {
-                this.enableFeature = value;
-                this.OnPropertyChanged();
-            }
+            get { return ADOffSettingViewModel.Instance.EnableFeature; }
+            set { ADOffSettingViewModel.Instance.EnableFeature = value; }
         }
 
         public bool AutoRun
