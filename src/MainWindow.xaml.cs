@@ -358,6 +358,36 @@ namespace ActiveDisplayOff_GARLAVIO
         }
 
         /// <summary>
+        /// Option button click
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ButtonOption_Click(object sender, RoutedEventArgs e)
+        {
+            ADOffOptionView option = new ADOffOptionView();
+            option.Owner = this;
+            option.DataContext = ADOffOptionViewModel.Instance;
+
+            // OK saves the options at once. Cancel, × and Esc put back the saved values.
+            if (option.ShowDialog() == true)
+            {
+                this.WriteOptionRegistry(ADOffOptionViewModel.Instance.Battery, ADOffOptionViewModel.Instance.WorkStationLock);
+                MainWindowViewModel.Instance.Battery = ADOffOptionViewModel.Instance.Battery;
+                MainWindowViewModel.Instance.WorkStationLock = ADOffOptionViewModel.Instance.WorkStationLock;
+
+                if (MainWindowViewModel.Instance.AutoRun)
+                {
+                    this.WriteRunRegistry();
+                }
+            }
+            else
+            {
+                ADOffOptionViewModel.Instance.Battery = MainWindowViewModel.Instance.Battery;
+                ADOffOptionViewModel.Instance.WorkStationLock = MainWindowViewModel.Instance.WorkStationLock;
+            }
+        }
+
+        /// <summary>
         /// OK button click
         /// </summary>
         /// <param name="sender"></param>
@@ -425,6 +455,23 @@ namespace ActiveDisplayOff_GARLAVIO
             if (regKey == null) return;
 
             regKey.SetValue("EnableFeature", nEnableFeature, Microsoft.Win32.RegistryValueKind.DWord);
+
+            regKey.Close();
+        }
+
+        /// <summary>
+        /// write option registry
+        /// </summary>
+        /// <param name="bBattery"></param>
+        /// <param name="bWorkStationLock"></param>
+        private void WriteOptionRegistry(bool bBattery, bool bWorkStationLock)
+        {
+            RegistryKey regKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Solvimex\\ActiveDisplayOff");
+
+            if (regKey == null) return;
+
+            regKey.SetValue("Battery", (bBattery ? 1 : 0), Microsoft.Win32.RegistryValueKind.DWord);
+            regKey.SetValue("WorkStationLock", (bWorkStationLock ? 1 : 0), Microsoft.Win32.RegistryValueKind.DWord);
 
             regKey.Close();
         }
