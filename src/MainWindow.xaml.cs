@@ -272,8 +272,8 @@ namespace ActiveDisplayOff_GARLAVIO
             }
 
             // RunWorkerAsync throws while the worker is busy, so a change during a running pass is
-            // skipped.
-            if (!bw.IsBusy)
+            // skipped. bw is still null while Window_Loaded shows an error dialog.
+            if (bw != null && !bw.IsBusy)
             {
                 bw.RunWorkerAsync();
             }
@@ -486,15 +486,15 @@ namespace ActiveDisplayOff_GARLAVIO
             regKey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Solvimex\\ActiveDisplayOff");
             if (regKey == null) return;
 
-            // Each flag is true only when the DWORD equals 1.
-            MainWindowViewModel.Instance.AutoRun = (((int)regKey.GetValue("AutoRun") == 1) ? (true) : (false));
-            MainWindowViewModel.Instance.Battery = (((int)regKey.GetValue("Battery") == 1) ? (true) : (false));
-            MainWindowViewModel.Instance.EnableFeature = (int)regKey.GetValue("EnableFeature");
-            MainWindowViewModel.Instance.WorkStationLock = (((int)regKey.GetValue("WorkStationLock") == 1) ? (true) : (false));
-            ADOffOptionViewModel.Instance.AutoRun = (((int)regKey.GetValue("AutoRun") == 1) ? (true) : (false));
-            ADOffOptionViewModel.Instance.Battery = (((int)regKey.GetValue("Battery") == 1) ? (true) : (false));
-            ADOffOptionViewModel.Instance.WorkStationLock = (((int)regKey.GetValue("WorkStationLock") == 1) ? (true) : (false));
-            ADOffSettingViewModel.Instance.EnableFeature = (int)regKey.GetValue("EnableFeature");
+            // Each flag is true only when the DWORD equals 1. A missing value reads as 0.
+            MainWindowViewModel.Instance.AutoRun = (((int)regKey.GetValue("AutoRun", 0) == 1) ? (true) : (false));
+            MainWindowViewModel.Instance.Battery = (((int)regKey.GetValue("Battery", 0) == 1) ? (true) : (false));
+            MainWindowViewModel.Instance.EnableFeature = (int)regKey.GetValue("EnableFeature", 0);
+            MainWindowViewModel.Instance.WorkStationLock = (((int)regKey.GetValue("WorkStationLock", 0) == 1) ? (true) : (false));
+            ADOffOptionViewModel.Instance.AutoRun = (((int)regKey.GetValue("AutoRun", 0) == 1) ? (true) : (false));
+            ADOffOptionViewModel.Instance.Battery = (((int)regKey.GetValue("Battery", 0) == 1) ? (true) : (false));
+            ADOffOptionViewModel.Instance.WorkStationLock = (((int)regKey.GetValue("WorkStationLock", 0) == 1) ? (true) : (false));
+            ADOffSettingViewModel.Instance.EnableFeature = (int)regKey.GetValue("EnableFeature", 0);
 
             regKey.Close();
 
