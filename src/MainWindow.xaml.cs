@@ -487,13 +487,13 @@ namespace ActiveDisplayOff_GARLAVIO
             if (regKey == null) return;
 
             // Each flag is true only when the DWORD equals 1. A missing value reads as 0.
-            MainWindowViewModel.Instance.AutoRun = (((int)regKey.GetValue("AutoRun", 0) == 1) ? (true) : (false));
-            MainWindowViewModel.Instance.Battery = (((int)regKey.GetValue("Battery", 0) == 1) ? (true) : (false));
+            MainWindowViewModel.Instance.AutoRun = (int)regKey.GetValue("AutoRun", 0) == 1;
+            MainWindowViewModel.Instance.Battery = (int)regKey.GetValue("Battery", 0) == 1;
             MainWindowViewModel.Instance.EnableFeature = (int)regKey.GetValue("EnableFeature", 0);
-            MainWindowViewModel.Instance.WorkStationLock = (((int)regKey.GetValue("WorkStationLock", 0) == 1) ? (true) : (false));
-            ADOffOptionViewModel.Instance.AutoRun = (((int)regKey.GetValue("AutoRun", 0) == 1) ? (true) : (false));
-            ADOffOptionViewModel.Instance.Battery = (((int)regKey.GetValue("Battery", 0) == 1) ? (true) : (false));
-            ADOffOptionViewModel.Instance.WorkStationLock = (((int)regKey.GetValue("WorkStationLock", 0) == 1) ? (true) : (false));
+            MainWindowViewModel.Instance.WorkStationLock = (int)regKey.GetValue("WorkStationLock", 0) == 1;
+            ADOffOptionViewModel.Instance.AutoRun = (int)regKey.GetValue("AutoRun", 0) == 1;
+            ADOffOptionViewModel.Instance.Battery = (int)regKey.GetValue("Battery", 0) == 1;
+            ADOffOptionViewModel.Instance.WorkStationLock = (int)regKey.GetValue("WorkStationLock", 0) == 1;
             ADOffSettingViewModel.Instance.EnableFeature = (int)regKey.GetValue("EnableFeature", 0);
 
             regKey.Close();
@@ -549,13 +549,9 @@ namespace ActiveDisplayOff_GARLAVIO
         {
             try
             {
-                int m = msg;
-
-                int WM_CLOSE = App.WM_CLOSE;
-
                 // Registered messages fall in 0xC000–0xFFFF, so they pass this check. Lower
                 // messages return without setting handled, so default processing still runs.
-                if (msg < (int)0x0401)
+                if (msg < 0x0401)
                 {
                     return IntPtr.Zero;
                 }
@@ -598,9 +594,7 @@ namespace ActiveDisplayOff_GARLAVIO
                         this.WindowState = System.Windows.WindowState.Normal;
                     }
                     HwndSource w = PresentationSource.FromVisual(this) as HwndSource;
-                    IntPtr handle = w.Handle;
-
-                    MainWindow.SetForegroundWindow(handle);
+                    MainWindow.SetForegroundWindow(w.Handle);
                 }
                 return IntPtr.Zero;
             }
