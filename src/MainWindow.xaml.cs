@@ -174,7 +174,7 @@ namespace ActiveDisplayOff_GARLAVIO
                         ADOffSettingViewModel.Instance.EnableFeature = 0;
                         this.WriteADOffRegistry(0);
                         // IsDetect uses 0 for detected, 1 for not detected and 2 for no camera.
-                        ADOffSettingViewModel.Instance.IsDetect = 2;
+                        ADOffSettingViewModel.Instance.IsDetect = (int)ADOffCtrlTask.DETECT_STATUS.NO_CAMERA;
                         break;
 
                     case FD_E_CAMERA_BUSY:
@@ -574,11 +574,11 @@ namespace ActiveDisplayOff_GARLAVIO
                     switch (ev)
                     {
                         case DETECTION_EVENT.DETECTION_EVENT_DETECTED:
-                            ADOffSettingViewModel.Instance.IsDetect = 0;
+                            ADOffSettingViewModel.Instance.IsDetect = (int)ADOffCtrlTask.DETECT_STATUS.OTHER;
                             break;
 
                         case DETECTION_EVENT.DETECTION_EVENT_NOT_DETECTED:
-                            ADOffSettingViewModel.Instance.IsDetect = 1;
+                            ADOffSettingViewModel.Instance.IsDetect = (int)ADOffCtrlTask.DETECT_STATUS.BOTH_ZERO;
                             break;
                         default:
                             break;
