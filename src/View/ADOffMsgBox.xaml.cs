@@ -29,7 +29,7 @@ namespace ActiveDisplayOff_GARLAVIO.View
 
             InitializeComponent();
 
-            PreviewKeyDown += (sendre, e) => {
+            PreviewKeyDown += (sender, e) => {
                 if (e.Key == Key.Escape)
                 {
                     this.DialogResult = false;
@@ -46,7 +46,7 @@ namespace ActiveDisplayOff_GARLAVIO.View
 
 
             //ドラッグ移動
-            MouseLeftButtonDown += (e, i) => {
+            MouseLeftButtonDown += (sender, e) => {
                 DragMove();
             };
 

@@ -18,7 +18,7 @@ namespace ActiveDisplayOff_GARLAVIO.View
 
             // Setting DialogResult is allowed only on a window opened with ShowDialog, and false
             // tells the caller the options were cancelled.
-            PreviewKeyDown += (sendre, e) => {
+            PreviewKeyDown += (sender, e) => {
                 if (e.Key == Key.Escape)
                 {
                     this.DialogResult = false;
@@ -36,7 +36,7 @@ namespace ActiveDisplayOff_GARLAVIO.View
             };
 
             //ボタンの幅を自動調整。一番大きいボタン幅に合わせる。
-            Loaded += (e, i) => {
+            Loaded += (sender, e) => {
                 // OKとキャンセルボタンの幅を自動調整
                 if (OK.ActualWidth > Cancel.ActualWidth)
                     OK.Width = Cancel.Width = OK.ActualWidth;
@@ -45,7 +45,7 @@ namespace ActiveDisplayOff_GARLAVIO.View
             };
 
             //ドラッグ移動
-            MouseLeftButtonDown += (e, i) => {
+            MouseLeftButtonDown += (sender, e) => {
                 // Buttons handle their own left clicks, so a drag starts only from the background,
                 // while the button is down as DragMove requires.
                 this.DragMove();
@@ -95,7 +95,7 @@ namespace ActiveDisplayOff_GARLAVIO.View
                 // NOTE:return3つにしたじゃんルールで記述しているので、少々風変わり
                 int i = System.Convert.ToInt32(value);
                 // Zero gives true and any other number false: 0 and "0" give true, 1 gives false.
-                return ((i == 0) ? 1 : 0) == 1;
+                return i == 0;
 
             }
             catch
